@@ -1,0 +1,73 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Data.SqlClient;
+using MVPClassLib;
+using MVPClassLib.DataAccess;
+using MVPClassLib.Common;
+using AlravanMVP.Business;
+using AlravanMVP.General;
+
+
+public partial class InnerAdminMaster : System.Web.UI.MasterPage
+{
+    #region Properities
+    public Image BannerImage
+    {
+        set
+        {
+            // This only reassigns the incoming value parameter, so setting BannerImage has no
+            // effect on imgBanner.
+            value = imgBanner;
+        }
+    }
+    public Label PageTitle
+    {
+        get
+        {
+            return lblPageTitle;
+        }
+        set
+        {
+            lblPageTitle.Text = value.Text;
+        }
+    }//PageTitle
+
+    public  Label PageHEading
+    {
+        get
+        {
+            return lblPageHEading;
+        }
+        set
+        {
+            lblPageHEading.Text = value.Text;
+        }
+    }//PageHEADING
+    #endregion
+
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // Any page using this master sends requests without an AuthToken in session back to the
+        // login page.
+        if (this.Session["AuthToken"] == null)
+        {
+            Response.Redirect("login.aspx");
+        }
+    }
+
+    protected void lnklogout_Click(object sender, EventArgs e)
+    {
+        // The session is abandoned before the redirect so the next request starts without the old
+        // AuthToken.
+        Session.Abandon();
+        Session.Clear();
+        Session.RemoveAll();
+        Response.Redirect(Application["SiteURL"] + "/login.aspx");
+    }
+}
