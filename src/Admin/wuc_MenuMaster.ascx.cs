@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using MVPClassLib;
 using MVPClassLib.DataAccess;
-using MVPClassLib.Common;
 using AlravanMVP.General;
 
 using AlravanMVP;

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using MVPClassLib;
 using MVPClassLib.DataAccess;
-using MVPClassLib.Common;
-using AlravanMVP.Business;
 using AlravanMVP.General;
 
 
