@@ -5,6 +5,7 @@ using Xunit;
 public class AdminSiteTests
 {
     const string List = "/Admin/AdminUserMaster.aspx";
+    const string Grid = "ctl00$ContentPlaceHolder1$Grdusershow$";
     readonly Browser Browser = new();
 
     static string? Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString;
@@ -37,5 +38,26 @@ public class AdminSiteTests
         Assert.Equal("/Admin/login.aspx", Location(response));
         await Browser.Get("/Admin/login.aspx");
         Assert.Contains("name=\"roleid\"", Browser.Html);
+    }
+
+    [Fact]
+    public async Task DeleteRemovesJustThatRowsUser()
+    {
+        await SignedInList(3);
+        await Browser.ClickImage(Grid + "ctl03$imgbtn1");
+        Assert.Empty(Browser.Row("First2"));
+        Assert.NotEmpty(Browser.Row("First1"));
+        Assert.NotEmpty(Browser.Row("First3"));
+        Assert.Equal("1,3", Browser.Sql("SELECT string_agg(UserID::text, ',' ORDER BY UserID) FROM AdminUsers"));
+    }
+
+    [Fact]
+    public async Task PagerShowsTheSecondPage()
+    {
+        await SignedInList(12);
+        await Browser.Click("ctl00$ContentPlaceHolder1$Grdusershow", "Page$2");
+        Assert.NotEmpty(Browser.Row("First11"));
+        Assert.NotEmpty(Browser.Row("First12"));
+        Assert.Empty(Browser.Row("First1"));
     }
 }

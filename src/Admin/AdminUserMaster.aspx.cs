@@ -48,6 +48,12 @@ public partial class Admin_AdminUserMaster : System.Web.UI.Page, IButtonEvents
         
     }
 
+    protected void Grdusershow_PageIndexChanging(object sender, GridViewPageEventArgs e)
+    {
+        Grdusershow.PageIndex = e.NewPageIndex;
+        FillGrid();
+    }
+
     protected void btnsearch_Click(object sender, EventArgs e)
     {
          

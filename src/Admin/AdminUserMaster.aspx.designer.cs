@@ -43,6 +43,7 @@ public partial class Admin_AdminUserMaster
         Grdusershow.AutoGenerateColumns = false;
         Grdusershow.PageSize = 10;
         Grdusershow.AllowPaging = true;
+        Grdusershow.PageIndexChanging += Grdusershow_PageIndexChanging;
         Grdusershow.Columns.Add(CreateTemplateField("Delete", BuildDeleteItem));
         Grdusershow.Columns.Add(CreateTemplateField("First Name", BuildFirstNameItem));
         Grdusershow.Columns.Add(CreateTemplateField("Last Name", BuildLastNameItem));
