@@ -60,4 +60,36 @@ public class AdminSiteTests
         Assert.NotEmpty(Browser.Row("First12"));
         Assert.Empty(Browser.Row("First1"));
     }
+
+    [Theory]
+    [InlineData("1", true)]
+    [InlineData("2", false)]
+    public async Task MenuShowsTheExtraLinksToRoleOneOnly(string roleid, bool shown)
+    {
+        await SignedInList(1, roleid);
+        foreach (string link in new[] { "lnkaddnonmvpNGO", "lnkdonorlist", "lnkEventkininformation" })
+        {
+            Assert.Equal(shown, Browser.Html.Contains("ctl00_wuc_MenuMaster1_" + link));
+        }
+    }
+
+    [Theory]
+    [InlineData("1", null)]
+    [InlineData(null, "1")]
+    public async Task MenuSendsASessionWithoutUserIdOrRoleToLogin(string? userId, string? roleid)
+    {
+        Browser.Users(1);
+        await Browser.SignIn(userId, roleid);
+        Assert.Equal("/Login.aspx", Location(await Browser.Get(List)));
+    }
+
+    [Fact]
+    public async Task LogoutEndsTheSession()
+    {
+        await SignedInList(1);
+        Assert.Equal(Browser.Site + "/login.aspx", Location(await Browser.Click("ctl00$lnklogout")));
+        await Browser.Get("/login.aspx");
+        Assert.Contains("name=\"roleid\"", Browser.Html);
+        Assert.Equal("/Admin/login.aspx", Location(await Browser.Get(List)));
+    }
 }

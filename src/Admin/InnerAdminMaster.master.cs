@@ -18,9 +18,7 @@ public partial class InnerAdminMaster : System.Web.UI.MasterPage
     {
         set
         {
-            // This only reassigns the incoming value parameter, so setting BannerImage has no
-            // effect on imgBanner.
-            value = imgBanner;
+            imgBanner.ImageUrl = value.ImageUrl;
         }
     }
     public Label PageTitle
