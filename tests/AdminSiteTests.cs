@@ -6,6 +6,7 @@ public class AdminSiteTests
 {
     const string List = "/Admin/AdminUserMaster.aspx";
     const string Grid = "ctl00$ContentPlaceHolder1$Grdusershow$";
+    const string Form = "ctl00$ContentPlaceHolder1$";
     readonly Browser Browser = new();
 
     static string? Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString;
@@ -91,5 +92,50 @@ public class AdminSiteTests
         await Browser.Get("/login.aspx");
         Assert.Contains("name=\"roleid\"", Browser.Html);
         Assert.Equal("/Admin/login.aspx", Location(await Browser.Get(List)));
+    }
+
+    [Fact]
+    public async Task NameLinksOpenTheRowsEditForm()
+    {
+        await SignedInList(3);
+        foreach (string link in new[] { "lnkfirstname", "lnklastname" })
+        {
+            await Browser.Get(List);
+            Assert.Equal("/Admin/AddUser.aspx?UID=2", Location(await Browser.Click(Grid + "ctl03$" + link)));
+        }
+    }
+
+    [Fact]
+    public async Task AddOpensAnEmptyFormThatAddsTheUser()
+    {
+        await SignedInList(1);
+        Assert.Equal("/Admin/AddUser.aspx?UID=0", Location(await Browser.Click("ctl00$lnkAdd")));
+        await Browser.Get("/Admin/AddUser.aspx?UID=0");
+        var response = await Browser.Click("ctl00$lnkSave", "", (Form + "txtFirstName", "Dee"), (Form + "txtLastName", "Fox"), (Form + "ckActive", "on"));
+        Assert.Equal(List, Location(response));
+        await Browser.Get(List);
+        Assert.Contains(">Fox</a>", Browser.Row("Dee"));
+    }
+
+    [Fact]
+    public async Task EditFormShowsTheUserAndSavesOrCancels()
+    {
+        Browser.Users(2);
+        await Browser.SignIn();
+        await Browser.Get("/Admin/AddUser.aspx?UID=2");
+        Assert.Contains("value=\"First2\"", Browser.Html);
+        Assert.Contains("value=\"Last2\"", Browser.Html);
+        Assert.DoesNotContain("checked=\"checked\"", Browser.Html);
+
+        await Browser.Get("/Admin/AddUser.aspx?UID=1");
+        await Browser.Click("ctl00$lnkCancel", "", (Form + "txtFirstName", "First1"), (Form + "txtLastName", "Kept"), (Form + "ckActive", "on"));
+        Assert.Equal("First1|Last1|t", Browser.Sql("SELECT FirstName, LastName, IsActive FROM AdminUsers WHERE UserID = 1"));
+
+        await Browser.Get("/Admin/AddUser.aspx?UID=1");
+        Assert.Equal(List, Location(await Browser.Click("ctl00$lnkSave", "", (Form + "txtFirstName", "First1"), (Form + "txtLastName", "Moe"))));
+        await Browser.Get(List);
+        string row = Browser.Row("First1");
+        Assert.Contains(">Moe</a>", row);
+        Assert.DoesNotContain("checked=\"checked\"", row);
     }
 }

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using MVPClassLib;
 using MVPClassLib.DataAccess;
 using AlravanMVP.General;
+using AlravanMVP;
 
 
 public partial class InnerAdminMaster : System.Web.UI.MasterPage
@@ -65,5 +66,21 @@ public partial class InnerAdminMaster : System.Web.UI.MasterPage
         Session.Clear();
         Session.RemoveAll();
         Response.Redirect(Application["SiteURL"] + "/login.aspx");
+    }
+
+    /// <summary>
+    /// The button bar's Add, Edit, Delete, Save and Cancel call the matching member of the content page.
+    /// </summary>
+    protected void ButtonBar_Command(object sender, CommandEventArgs e)
+    {
+        IButtonEvents Events = (IButtonEvents)Page;
+        switch (e.CommandName)
+        {
+            case "Add": Events.AddButtonClicked(); break;
+            case "Edit": Events.EditButtonClicked(); break;
+            case "Delete": Events.DeleteButtonClicked(); break;
+            case "Save": Events.SaveButtonClicked(); break;
+            case "Cancel": Events.CancelButtonClicked(); break;
+        }
     }
 }
