@@ -22,8 +22,7 @@ public partial class Admin_AdminUserMaster : System.Web.UI.Page, IButtonEvents
     AdminCommonFunctions ObjACF = new AdminCommonFunctions(new DataAccess("DBServer", "DBCredential"));
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Cleared on every request; nothing in this page sets it visible again, so it stays hidden
-        // unless markup or other code shows it.
+        // Cleared on every request; FillGrid shows it when the grid is bound with no users.
         lblnorecord.Visible = false;
         // Binding only on the first load keeps the grid rows in view state, so the row buttons'
         // Click handlers can still find their controls on postback.
@@ -45,6 +44,7 @@ public partial class Admin_AdminUserMaster : System.Web.UI.Page, IButtonEvents
         DtUsers = ObjACF.GetAdminUsers();
         Grdusershow.DataSource = DtUsers;
         Grdusershow.DataBind();
+        lblnorecord.Visible = DtUsers.Rows.Count == 0;
         
     }
 
