@@ -1,7 +1,7 @@
 using System.Net;
 using Xunit;
 
-/// <summary>The admin site's jobs, driven over HTTP against the site that the start script serves.</summary>
+/// <summary>The admin site's pages, driven over HTTP against the site that the start script serves.</summary>
 public class AdminSiteTests
 {
     const string List = "/Admin/AdminUserMaster.aspx";

@@ -40,8 +40,7 @@ public partial class Admin_AdminUserMaster : System.Web.UI.Page, IButtonEvents
     }
     public void FillGrid()
     {
-        DataTable DtUsers = new DataTable();
-        DtUsers = ObjACF.GetAdminUsers();
+        DataTable DtUsers = ObjACF.GetAdminUsers();
         Grdusershow.DataSource = DtUsers;
         Grdusershow.DataBind();
         lblnorecord.Visible = DtUsers.Rows.Count == 0;
@@ -77,11 +76,9 @@ public partial class Admin_AdminUserMaster : System.Web.UI.Page, IButtonEvents
 
     public bool AddButtonClicked()
     {
-        bool result = false;
-        // Response.Redirect ends the request by default, so the lines after it do not run.
+        // Response.Redirect ends the request by default, so the line after it does not run.
         Response.Redirect("AddUser.aspx?UID=" + 0);
-        result = true;
-        return result;
+        return true;
     }
     #endregion
     
